@@ -5,7 +5,6 @@ namespace LightSwitchApplication.Implementation
     using System.Diagnostics;
     using System.Reflection;
     using Microsoft.LightSwitch.Framework.Server;
-    using Microsoft.LightSwitch.Security.Server;
     using global::ApplicationData.Implementation;
     using Microsoft.LightSwitch;
     using Microsoft.LightSwitch.Framework;

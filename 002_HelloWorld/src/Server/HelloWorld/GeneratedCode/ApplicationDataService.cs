@@ -6,7 +6,6 @@ namespace LightSwitchApplication
     using System.Diagnostics;
     using System.Linq.Expressions;
     using Microsoft.LightSwitch;
-    using Microsoft.LightSwitch.EntityFramework;
     using Microsoft.LightSwitch.Threading;
     using Microsoft.LightSwitch.Runtime.ClientServices;
     using Microsoft.LightSwitch.Framework.Server;

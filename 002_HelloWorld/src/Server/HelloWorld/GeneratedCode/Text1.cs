@@ -8,7 +8,6 @@ namespace ApplicationData.Implementation
     using Microsoft.LightSwitch;
     using Microsoft.LightSwitch.Details;
     using Microsoft.LightSwitch.Details.Framework.Base;
-    using Microsoft.LightSwitch.EntityFramework;
     using Microsoft.LightSwitch.ServerGenerated;
     [DataContractAttribute(IsReference=true)]
     [EdmEntityTypeAttribute(NamespaceName="LightSwitchApplication", Name="Text1")]
