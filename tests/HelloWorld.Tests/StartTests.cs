@@ -6,6 +6,7 @@ using Xunit;
 namespace HelloWorld.Tests
 {
     using LightSwitchApplication;
+    using Microsoft.LightSwitch;
     using Microsoft.LightSwitch.Framework.Base;
     using Microsoft.LightSwitch.Server;
     using Xunit;
@@ -19,6 +20,7 @@ namespace HelloWorld.Tests
 
             Assert.Same(Application.Current, started);
             Assert.Same(started, ApplicationProvider.Current);
+            Assert.IsAssignableFrom<IApplication<DataWorkspace>>(ApplicationProvider.Current);
             Assert.Same(started, ServerApplicationHost.Modules["LightSwitchServiceApplication"]);
             Assert.Equal("HelloWorld", Application.Current.ApplicationDefinition.Name);
             Assert.NotNull(Application.Current.Details.Properties);
