@@ -1,10 +1,12 @@
 // Plays the web host's part: starts HelloWorld through the runtime stand-in, adds a text for each word on the
-// command line, saves them, and reads them back in a new data workspace.
+// command line, saves them, and reads them back through the data service endpoint, which serves a request
+// from a new data workspace.
 namespace HelloWorld.Example
 {
     using System;
     using System.Text;
     using LightSwitchApplication;
+    using LightSwitchApplication.Implementation;
     using Microsoft.LightSwitch.Server;
 
     internal static class Program
@@ -22,7 +24,7 @@ namespace HelloWorld.Example
             }
             added.SaveChanges();
 
-            ApplicationData read = new DataWorkspace().ApplicationData;
+            ApplicationData read = (ApplicationData)new ApplicationDataDataService().GetDataService();
             foreach (Text1 text in read.Texts)
             {
                 Console.WriteLine(text.Id + ": " + Encoding.UTF8.GetString(read.Texts_Single(text.Id).Text));
