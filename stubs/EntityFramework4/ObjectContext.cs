@@ -42,9 +42,19 @@ namespace System.Data.Objects
             added.EntityState = EntityState.Added;
         }
 
+        /// <summary>
+        /// Marks an entity to be deleted by SaveChanges(); an added one, which has no row yet, is detached.
+        /// </summary>
         public void DeleteObject(object entity)
         {
-            ((EntityObject)entity).EntityState = EntityState.Deleted;
+            EntityObject deleted = (EntityObject)entity;
+            if (deleted.EntityState == EntityState.Added)
+            {
+                this.entities.Remove(deleted);
+                deleted.EntityState = EntityState.Detached;
+                return;
+            }
+            deleted.EntityState = EntityState.Deleted;
         }
 
         /// <summary>

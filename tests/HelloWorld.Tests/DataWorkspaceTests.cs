@@ -69,6 +69,21 @@ namespace HelloWorld.Tests
         }
 
         [Fact]
+        public void ARefusedTextThatIsDeletedLeavesTheNextSaveToTheRest()
+        {
+            int stored = NewData().Texts.Count();
+            ApplicationData data = NewData();
+            Text1 empty = data.Texts.AddNew();
+            Assert.Throws<NoNullAllowedException>(() => data.SaveChanges());
+
+            empty.Delete();
+            data.Texts.AddNew().Text = Encoding.UTF8.GetBytes("after the refusal");
+            data.SaveChanges();
+
+            Assert.Equal(stored + 1, NewData().Texts.Count());
+        }
+
+        [Fact]
         public void ANewWorkspaceReadsTheSavedTextsAndEachByItsId()
         {
             Text1 saved = Save("read me");
