@@ -2,6 +2,7 @@
 // for SQL Server behind it.
 namespace System.Data.EntityClient
 {
+    using System.Collections;
     using System.Collections.Generic;
     using System.Data.Common;
     using System.Data.Metadata.Edm;
@@ -26,7 +27,8 @@ namespace System.Data.EntityClient
     }
 
     /// <summary>
-    /// One insert, update or delete of a row; Generated gets what the database generated for the row.
+    /// One insert, update or delete of a row, which an update or delete finds by the values of its Keys (the key and
+    /// concurrency columns); Generated gets what the database generated for the row.
     /// </summary>
     internal sealed class StoreCommand
     {
@@ -128,7 +130,7 @@ namespace System.Data.EntityClient
 
         private Dictionary<string, object> Find(StoreCommand command)
         {
-            Dictionary<string, object> row = this.tables[command.Table].Find(r => command.Keys.All(k => object.Equals(r[k], command.Values[k])));
+            Dictionary<string, object> row = this.tables[command.Table].Find(r => command.Keys.All(k => StructuralComparisons.StructuralEqualityComparer.Equals(r[k], command.Values[k])));
             if (row == null)
             {
                 throw new DBConcurrencyException("Store update, insert, or delete statement affected an unexpected number of rows (0).");

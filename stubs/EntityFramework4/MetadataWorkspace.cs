@@ -41,6 +41,7 @@ namespace System.Data.Metadata.Edm
                 {
                     Table = (string)fragment.Attribute("StoreEntitySet"),
                     Keys = Elements(EntityType(conceptual, set), "PropertyRef").Select(k => (string)k.Attribute("Name")).ToList(),
+                    ConcurrencyTokens = Elements(EntityType(conceptual, set), "Property").Where(p => (string)p.Attribute("ConcurrencyMode") == "Fixed").Select(p => (string)p.Attribute("Name")).ToList(),
                     Columns = Elements(fragment, "ScalarProperty").ToDictionary(p => (string)p.Attribute("Name"), p => (string)p.Attribute("ColumnName"))
                 };
             }
@@ -72,12 +73,14 @@ namespace System.Data.Metadata.Edm
     }
 
     /// <summary>
-    /// An entity set: its table, its key properties, and the column of each of its properties.
+    /// An entity set: its table, its key properties, the properties whose stored value an update or delete
+    /// must still find, and the column of each of its properties.
     /// </summary>
     internal sealed class EntitySetMapping
     {
         public string Table;
         public List<string> Keys;
+        public List<string> ConcurrencyTokens;
         public Dictionary<string, string> Columns;
     }
 

@@ -97,7 +97,7 @@ namespace System.Data.Objects
                 {
                     State = e.EntityState,
                     Table = mapping.Table,
-                    Keys = mapping.Keys.Select(k => mapping.Columns[k]).ToList(),
+                    Keys = mapping.Keys.Concat(mapping.ConcurrencyTokens).Select(k => mapping.Columns[k]).ToList(),
                     Values = mapping.Columns.ToDictionary(c => c.Value, c => GetValue(e, c.Key))
                 };
             }).ToList();

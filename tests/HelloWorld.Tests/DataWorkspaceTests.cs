@@ -121,6 +121,20 @@ namespace HelloWorld.Tests
         }
 
         [Fact]
+        public void AChangeToATextThatWasChangedElsewhereSinceItWasReadFails()
+        {
+            Text1 saved = Save("read twice");
+            ApplicationData first = NewData();
+            ApplicationData second = NewData();
+            first.Texts_Single(saved.Id).Text = Encoding.UTF8.GetBytes("first");
+            second.Texts_Single(saved.Id).Text = Encoding.UTF8.GetBytes("second");
+            first.SaveChanges();
+
+            Assert.Throws<DBConcurrencyException>(() => second.SaveChanges());
+            Assert.Equal("first", Encoding.UTF8.GetString(NewData().Texts_Single(saved.Id).Text));
+        }
+
+        [Fact]
         public void ADeletedTextIsGoneAfterTheSave()
         {
             Text1 saved = Save("delete me");
