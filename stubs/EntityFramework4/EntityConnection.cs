@@ -41,8 +41,8 @@ namespace System.Data.EntityClient
 
     /// <summary>
     /// Stand-in for the SQL Server database: one per connection string, in memory, for the life of the process.
-    /// Its tables come from the store schema; identity and rowversion columns get their values here, and a
-    /// non-nullable column refuses a null.
+    /// Its tables come from the store schema; identity and rowversion columns get their values here, a
+    /// non-nullable column refuses a null, and an update or delete refuses a row whose concurrency columns changed.
     /// </summary>
     internal sealed class InMemoryDatabase
     {
