@@ -33,18 +33,18 @@ namespace LightSwitchApplication
         /// </summary>
         public System.Collections.Generic.IEnumerable<System.IO.Stream> LoadModelFragments()
         {
-            System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-            System.Collections.Generic.List<System.IO.Stream> list = new System.Collections.Generic.List<System.IO.Stream>();
+            System.Reflection.Assembly currentAssembly = System.Reflection.Assembly.GetExecutingAssembly();
+            System.Collections.Generic.List<System.IO.Stream> requestedModelFragments = new System.Collections.Generic.List<System.IO.Stream>();
 
-            foreach (string resource in asm.GetManifestResourceNames())
+            foreach (string resourceName in currentAssembly.GetManifestResourceNames())
             {
-                if (resource.EndsWith(".lsml", StringComparison.OrdinalIgnoreCase))
+                if (resourceName.EndsWith(".lsml", StringComparison.OrdinalIgnoreCase))
                 {
-                    list.Add(asm.GetManifestResourceStream(resource));
+                    requestedModelFragments.Add(currentAssembly.GetManifestResourceStream(resourceName));
                 }
             }
 
-            return list;
+            return requestedModelFragments;
         }
     }
 }
