@@ -236,11 +236,11 @@ namespace LightSwitchApplication
 
             private static int _Id_GetImplementationValue(global::LightSwitchApplication.Text1.DetailsClass d)
             {
-                return (int)d.ImplementationEntity.Id;
+                return d.ImplementationEntity.Id;
             }
             private static void _Id_SetImplementationValue(global::LightSwitchApplication.Text1.DetailsClass d, int v)
             {
-                d.ImplementationEntity.Id = (int)v;
+                d.ImplementationEntity.Id = v;
             }
 
             [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -268,11 +268,11 @@ namespace LightSwitchApplication
 
             private static byte[] _RowVersion_GetImplementationValue(global::LightSwitchApplication.Text1.DetailsClass d)
             {
-                return (byte[])d.ImplementationEntity.RowVersion;
+                return d.ImplementationEntity.RowVersion;
             }
             private static void _RowVersion_SetImplementationValue(global::LightSwitchApplication.Text1.DetailsClass d, byte[] v)
             {
-                d.ImplementationEntity.RowVersion = (byte[])v;
+                d.ImplementationEntity.RowVersion = v;
             }
 
             [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -299,11 +299,11 @@ namespace LightSwitchApplication
 
             private static byte[] _Text_GetImplementationValue(global::LightSwitchApplication.Text1.DetailsClass d)
             {
-                return (byte[])d.ImplementationEntity.Text;
+                return d.ImplementationEntity.Text;
             }
             private static void _Text_SetImplementationValue(global::LightSwitchApplication.Text1.DetailsClass d, byte[] v)
             {
-                d.ImplementationEntity.Text = (byte[])v;
+                d.ImplementationEntity.Text = v;
             }
 
             [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
