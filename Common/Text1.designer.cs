@@ -121,9 +121,7 @@ namespace LightSwitchApplication
 
         private static bool __Text1_AllowSaveWithErrors(global::LightSwitchApplication.Text1 e)
         {
-            bool __result = false;
-
-            return __result;
+            return false;
         }
 
         #region Constructor
@@ -225,9 +223,7 @@ namespace LightSwitchApplication
 
             private static bool _Id_ComputeIsReadOnly(global::LightSwitchApplication.Text1 e)
             {
-                bool __result = false;
-
-                return __result;
+                return false;
             }
 
             private static void _Id_Validate(global::LightSwitchApplication.Text1 e, global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -257,9 +253,7 @@ namespace LightSwitchApplication
 
             private static bool _RowVersion_ComputeIsReadOnly(global::LightSwitchApplication.Text1 e)
             {
-                bool __result = false;
-
-                return __result;
+                return false;
             }
 
             private static void _RowVersion_Validate(global::LightSwitchApplication.Text1 e, global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -288,9 +282,7 @@ namespace LightSwitchApplication
 
             private static bool _Text_ComputeIsReadOnly(global::LightSwitchApplication.Text1 e)
             {
-                bool __result = false;
-
-                return __result;
+                return false;
             }
 
             private static void _Text_Validate(global::LightSwitchApplication.Text1 e, global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)

@@ -88,26 +88,22 @@ namespace LightSwitchApplication
                         __Query_Failed);
             private static bool __Texts_CanInsert(ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
 
             private static bool __Texts_CanUpdate(ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
 
             private static bool __Texts_CanDelete(ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
 
             private static bool __Texts_CanRead(ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
 
             private static void __Texts_Inserting(ApplicationDataService d, Text1 e)
@@ -140,8 +136,7 @@ namespace LightSwitchApplication
 
             private static Expression<Func<Text1, bool>> __Texts_Filter(ApplicationDataService d)
             {
-                Expression<Func<Text1, bool>> result = null;
-                return result;
+                return null;
             }
 
             private static bool __SaveChanges_CanExecute(ApplicationDataService d, bool r)
